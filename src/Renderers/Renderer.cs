@@ -92,7 +92,7 @@ namespace AquaMaker.Renderers
         private void RenderImages(Data data, Bitmap canvas)
         {
             // The list is drawn in reverse, so the first entry ends up on top.
-            foreach (var imageData in data.Images.Reverse())
+            foreach (var imageData in data.Images.AsEnumerable().Reverse())
             {
                 if (imageData.Image != null)
                 {
@@ -110,7 +110,7 @@ namespace AquaMaker.Renderers
 
         private void RenderTexts(Data data, Bitmap canvas)
         {
-            foreach (var textData in data.Texts.Reverse())
+            foreach (var textData in data.Texts.AsEnumerable().Reverse())
             {
                 // Empty texts are skipped without creating a layer.
                 if (textData.Text.Length > 0)
