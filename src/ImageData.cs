@@ -114,6 +114,7 @@ namespace AquaMaker
 
 		public void OnReadSuccess()
 		{
+			this.ReloadImage();
 		}
 	}
 }

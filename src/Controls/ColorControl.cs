@@ -96,11 +96,12 @@ namespace AquaMaker.Controls
 						timer.Start();
 					};
 				dlg.ShowDialog();
-			}
 
-			// Any update still pending when the dialog closes is discarded, so Color keeps the
-			// last applied value.
-			timer.Stop();
+				// An update still pending when the dialog closes is applied now, so Color takes
+				// the last colour the picker showed.
+				timer.Stop();
+				Color = dlg.PickerControl.HSVColor;
+			}
 		}
 	}
 }
