@@ -33,14 +33,23 @@ namespace AquaMaker.Tests
 			return form;
 		}
 
+		// A private field of a base class is found on that class only.
+		private static FieldInfo Field(object target, string name)
+		{
+			var type = target.GetType();
+			while (type.GetField(name, Members) == null)
+				type = type.BaseType;
+			return type.GetField(name, Members);
+		}
+
 		internal static T Get<T>(object target, string name)
 		{
-			return (T)target.GetType().GetField(name, Members).GetValue(target);
+			return (T)Field(target, name).GetValue(target);
 		}
 
 		internal static void Set(object target, string name, object value)
 		{
-			target.GetType().GetField(name, Members).SetValue(target, value);
+			Field(target, name).SetValue(target, value);
 		}
 
 		internal static object Call(object target, string name, params object[] args)
@@ -71,7 +80,7 @@ namespace AquaMaker.Tests
 		internal static void Settle()
 		{
 			var watch = Stopwatch.StartNew();
-			while (watch.ElapsedMilliseconds < 600)
+			while (watch.ElapsedMilliseconds < 800)
 			{
 				Application.DoEvents();
 				Thread.Sleep(10);
@@ -117,6 +126,23 @@ namespace AquaMaker.Tests
 			var fileDialog = Get<CommonDialog>(dialog, "owner");
 			Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
 			Get<Button>(fileDialog, "openSaveButton").PerformClick();
+		}
+
+		/// <summary>
+		/// The size and a grid of pixels: two renders that differ in it look different.
+		/// </summary>
+		internal static string Signature(Bitmap bitmap)
+		{
+			var pixels = new System.Text.StringBuilder(bitmap.Size.ToString());
+			for (int y = 0; y < bitmap.Height; y += 3)
+				for (int x = 0; x < bitmap.Width; x += 3)
+					pixels.Append(bitmap.GetPixel(x, y).ToArgb().ToString("X8"));
+			return pixels.ToString();
+		}
+
+		internal static string TempPath(string extension)
+		{
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + extension);
 		}
 
 		internal static Color Pixel(Bitmap bitmap, float x, float y)
