@@ -35,7 +35,7 @@ namespace AquaMaker.Tests
 			{
 				domain.DoCallBack(OpenAboutOnce);
 				domain.ExecuteAssembly(exe);
-				Assert.Equal(new[] { "AquaMaker", "Version 1.0.0", "-" }, (string[])domain.GetData("about"));
+				Assert.Equal(new[] { "AquaMaker2", "Version 1.0.0", "Copyright © AquaMaker2 developers" }, (string[])domain.GetData("about"));
 			}
 			finally
 			{
