@@ -94,6 +94,10 @@ namespace AquaMaker.Tests
 				Assert.Equal(Path.GetFileName(path), Ui.Get<TextBox>(form, "imageFileTextBox").Text);
 				var full = RedPixels(Ui.Preview(form));
 				Assert.True(full > 1000, full.ToString());
+				var opened = image.Image;
+				Ui.Get<Button>(form, "imageReloadButton").PerformClick();
+				Assert.NotSame(opened, image.Image);
+				Assert.Equal(full, RedPixels(Ui.Preview(form)));
 
 				Ui.Get<NumericUpDown>(form, "imageSizeNumericUpDown").Value = 40;
 				Ui.Settle();
