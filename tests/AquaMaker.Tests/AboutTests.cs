@@ -10,20 +10,13 @@ namespace AquaMaker.Tests
 		// Runs inside the program's own domain, where AquaMaker.exe is the entry assembly.
 		private static void OpenAboutOnce()
 		{
-			EventHandler idle = null;
-			idle = (s, e) =>
-			{
-				Application.Idle -= idle;
-				var form = Application.OpenForms.OfType<MainForm>().Single();
+			Ui.WhenStarted(form =>
 				Ui.Modal(() => Ui.Get<ToolStripMenuItem>(form, "aboutToolStripMenuItem").PerformClick(), dialog =>
 				{
 					AppDomain.CurrentDomain.SetData("about", new[] { "titleLabel", "versionLabel", "copyrightLabel" }
 						.Select(name => Ui.Get<Label>(dialog, name).Text).ToArray());
 					Ui.Get<Button>(dialog, "OK").PerformClick();
-				});
-				form.Close();
-			};
-			Application.Idle += idle;
+				}));
 		}
 
 		[Fact]

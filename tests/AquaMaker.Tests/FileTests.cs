@@ -11,13 +11,6 @@ namespace AquaMaker.Tests
 {
 	public class FileTests
 	{
-		private static byte[] Bytes(Data data)
-		{
-			var stream = new MemoryStream();
-			ChunkSerializer.Serialize(stream, Data.SerializationPrefix, data);
-			return stream.ToArray();
-		}
-
 		private static void Click(MainForm form, string item)
 		{
 			Ui.Get<ToolStripMenuItem>(form, item).PerformClick();
@@ -34,23 +27,23 @@ namespace AquaMaker.Tests
 				Ui.Get<TextBoxEx>(form, "textBox").Text = "Hi";
 				Ui.Get<RadioButton>(form, "bgSimgleColorRadioButton").Checked = true;
 				Ui.Settle();
-				var saved = Bytes(Ui.Data(form));
+				var saved = Ui.Bytes(Ui.Data(form));
 
 				Ui.Modal(() => Click(form, "saveAsToolStripMenuItem"), dialog => Ui.ChooseFile(dialog, path));
 				Assert.Equal(Path.GetFileName(path) + " - AquaMaker2", form.Text);
 				Click(form, "newToolStripMenuItem");
 				Assert.Equal("新しいデザイン - AquaMaker2", form.Text);
-				Assert.NotEqual(saved, Bytes(Ui.Data(form)));
+				Assert.NotEqual(saved, Ui.Bytes(Ui.Data(form)));
 
 				Ui.Modal(() => Click(form, "openToolStripMenuItem"), dialog => Ui.ChooseFile(dialog, path));
-				Assert.Equal(saved, Bytes(Ui.Data(form)));
+				Assert.Equal(saved, Ui.Bytes(Ui.Data(form)));
 				Assert.Equal("Hi", Ui.Get<TextBoxEx>(form, "textBox").Text);
 				Assert.Equal(Path.GetFileName(path) + " - AquaMaker2", form.Text);
 
 				Click(form, "newToolStripMenuItem");
 				var drop = new DataObject(DataFormats.FileDrop, new[] { path, Ui.TempPath(".am2") });
 				Ui.Call(form, "MainForm_DragDrop", form, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
-				Assert.Equal(saved, Bytes(Ui.Data(form)));
+				Assert.Equal(saved, Ui.Bytes(Ui.Data(form)));
 			}
 		}
 

@@ -26,21 +26,12 @@ namespace AquaMaker.Tests
 			return chunks;
 		}
 
-		private static Data Read(byte[] bytes)
-		{
-			var data = new Data();
-			ChunkSerializer.Unserialize(new MemoryStream(bytes), Data.SerializationPrefix, data);
-			return data;
-		}
-
 		[Fact]
 		public void ChunkLengthsCoverTheirNestedChunks()
 		{
 			var data = new Data();
 			data.Texts[0].Text = "abc";
-			var stream = new MemoryStream();
-			ChunkSerializer.Serialize(stream, Data.SerializationPrefix, data);
-			var bytes = stream.ToArray();
+			var bytes = Ui.Bytes(data);
 
 			Assert.Equal(Prefix, new ArraySegment<byte>(bytes, 0, Prefix.Length));
 			var root = Assert.Single(Chunks(bytes, Prefix.Length, bytes.Length));
@@ -69,7 +60,7 @@ namespace AquaMaker.Tests
 			chunks.WriteFloatChunk(106, 7.5f);
 			chunks.WriteChunkEnd();
 
-			var data = Read(stream.ToArray());
+			var data = Ui.Read(stream.ToArray());
 
 			Assert.Equal(new Size(50, 30), data.BaseSize);
 			Assert.Equal(7.5f, data.BorderSize);
@@ -82,12 +73,10 @@ namespace AquaMaker.Tests
 		[Fact]
 		public void TruncatedFileFailsToRead()
 		{
-			var stream = new MemoryStream();
-			ChunkSerializer.Serialize(stream, Data.SerializationPrefix, new Data());
-			var bytes = stream.ToArray();
+			var bytes = Ui.Bytes(new Data());
 			Array.Resize(ref bytes, bytes.Length - 10);
 
-			Assert.Throws<IOException>(() => Read(bytes));
+			Assert.Throws<IOException>(() => Ui.Read(bytes));
 		}
 	}
 }

@@ -130,12 +130,7 @@ namespace AquaMaker.Tests
 			data.ShapeShadow = ShapeShadow.None;
 			data.Images[0].FilePath = RedPicture();
 			data.Images.Add(new ImageData { FilePath = Ui.TempPath(".png") });
-			var stream = new MemoryStream();
-			ChunkSerializer.Serialize(stream, Data.SerializationPrefix, data);
-			stream.Position = 0;
-
-			var read = new Data();
-			ChunkSerializer.Unserialize(stream, Data.SerializationPrefix, read);
+			var read = Ui.Read(Ui.Bytes(data));
 
 			Assert.NotNull(read.Images[0].Image);
 			Assert.Null(read.Images[1].Image);

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,19 +13,14 @@ namespace AquaMaker.Tests
 			string caption = null;
 			int previewAlpha = -1;
 			byte[] buttonAlphas = null;
-			EventHandler idle = null;
-			idle = (s, e) =>
+			Ui.WhenStarted(form =>
 			{
-				Application.Idle -= idle;
-				var form = Application.OpenForms.OfType<MainForm>().Single();
 				caption = form.Text;
-				previewAlpha = Ui.Pixel(Ui.Preview(form), 0.5f, 0.5f).A;
+				previewAlpha = Ui.Pixel(Ui.Preview((MainForm)form), 0.5f, 0.5f).A;
 				buttonAlphas = Enumerable.Range(0, 7)
 					.Select(i => ((System.Drawing.Bitmap)Ui.Get<RadioButton>(form, "design0" + i + "RadioButton").Image).GetPixel(17, 17).A)
 					.ToArray();
-				form.Close();
-			};
-			Application.Idle += idle;
+			});
 
 			typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
 

@@ -64,6 +64,41 @@ namespace AquaMaker.Tests
 			}
 		}
 
+		/// <summary>
+		/// Once the program's message loop is idle, hands its main window to act, then closes it.
+		/// It names no MainForm: the About test calls it in a domain that has not yet run
+		/// AquaMaker.exe, and loading the program's types there first would load them twice.
+		/// </summary>
+		internal static void WhenStarted(Action<Form> act)
+		{
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				Application.Idle -= idle;
+				var form = Application.OpenForms.Cast<Form>().Single();
+				act(form);
+				form.Close();
+			};
+			Application.Idle += idle;
+		}
+
+		/// <summary>
+		/// The design as Save writes it, without the file.
+		/// </summary>
+		internal static byte[] Bytes(Data data)
+		{
+			var stream = new System.IO.MemoryStream();
+			ChunkSerializer.Serialize(stream, AquaMaker.Data.SerializationPrefix, data);
+			return stream.ToArray();
+		}
+
+		internal static Data Read(byte[] bytes)
+		{
+			var data = new Data();
+			ChunkSerializer.Unserialize(new System.IO.MemoryStream(bytes), AquaMaker.Data.SerializationPrefix, data);
+			return data;
+		}
+
 		internal static Data Data(MainForm form)
 		{
 			return Get<Data>(form, "data");
