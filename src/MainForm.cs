@@ -64,15 +64,7 @@ namespace AquaMaker {
             delayBackupTimer.Interval = 300;
             // This fires 300 ms after the last delayed change. It commits the pending snapshot and
             // then refreshes the UI and preview, which ChangeParam skipped for delayed changes.
-            delayBackupTimer.Tick += (s, a) => {
-                delayBackupTimer.Stop();
-                if (delayBackupData != null) {
-                    Backup(delayBackupData);
-                    delayBackupData = null;
-                    UpdateUIState();
-                    Preview();
-                }
-            };
+            delayBackupTimer.Tick += (s, a) => FlushDelayBackup();
 
             //文字コンボボックス更新タイマー
             textComboBoxUpdateTimer.Interval = 500;
@@ -193,6 +185,17 @@ namespace AquaMaker {
                 Backup(data.Clone());
             }
         }
+        // The timer calls this, and so do undo, redo and the save prompt, so that a snapshot
+        // still waiting for the timer is in the history before they read it.
+        private void FlushDelayBackup() {
+            delayBackupTimer.Stop();
+            if (delayBackupData != null) {
+                Backup(delayBackupData);
+                delayBackupData = null;
+                UpdateUIState();
+                Preview();
+            }
+        }
         /// <summary>
         /// Every backup adds 1 to modifyCount and clears redo, so any new edit drops the redo
         /// branch. Only the newest 50 entries are kept. The 51st push removes the oldest.
@@ -204,6 +207,11 @@ namespace AquaMaker {
                 undoDatas.RemoveFirst();
             }
             redoDatas.Clear();
+            // A negative count means the saved state was in the redo list just cleared. Starting
+            // past the undo limit keeps the count from ever coming back to 0.
+            if (modifyCount < 0) {
+                modifyCount = UndoMax;
+            }
             modifyCount++;
 
             // The caption is rewritten only when the modified state flips, not on every edit.
@@ -519,6 +527,7 @@ namespace AquaMaker {
         }
         // 変更を検知して保存
         private bool SaveModify() {
+            FlushDelayBackup();
             if (IsModified) {
                 // Yes saves and returns false if the save dialog is cancelled. No discards the
                 // changes, and Cancel aborts the caller's action.
@@ -659,6 +668,7 @@ namespace AquaMaker {
         }
         //元に戻す
         private void undoToolStripMenuItem_Click(object sender, EventArgs e) {
+            FlushDelayBackup();
             if (undoDatas.Count > 0) {
                 var prevModify = IsModified;
                 // Undo and redo swap whole Data objects between the lists without cloning. The
@@ -682,6 +692,7 @@ namespace AquaMaker {
         }
         //やり直し
         private void redoToolStripMenuItem_Click(object sender, EventArgs e) {
+            FlushDelayBackup();
             if (redoDatas.Count > 0) {
                 var prevModify = IsModified;
                 var backupData = redoDatas.Last.Value;

@@ -50,6 +50,35 @@ namespace AquaMaker.Tests
 		}
 
 		[Fact]
+		public void UndoAndNewTakeASpinnerChangeStillWaitingForItsTimer()
+		{
+			using (var form = Ui.Open())
+			{
+				var width = Ui.Get<NumericUpDown>(form, "baseWidthNumericUpDown");
+				var undo = Ui.Get<ToolStripMenuItem>(form, "undoToolStripMenuItem");
+				Ui.Get<RadioButton>(form, "design01RadioButton").Checked = true;
+				width.Value = 100;
+				undo.PerformClick();
+				Assert.Equal(Design.Circle01, Ui.Data(form).Design);
+				Assert.Equal(80, Ui.Data(form).BaseSize.Width);
+
+				// The change must ask to be saved, and must not enter the new design's history.
+				width.Value = 120;
+				var asked = false;
+				Ui.Modal(() => Ui.Get<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick(), dialog =>
+				{
+					asked = true;
+					dialog.DialogResult = DialogResult.No;
+				});
+				Assert.True(asked);
+				Ui.Get<RadioButton>(form, "design03RadioButton").Checked = true;
+				undo.PerformClick();
+				Assert.Equal(Design.Circle02, Ui.Data(form).Design);
+				Assert.False(undo.Enabled);
+			}
+		}
+
+		[Fact]
 		public void UndoKeepsTheNewestFiftySteps()
 		{
 			using (var form = Ui.Open())

@@ -134,6 +134,22 @@ namespace AquaMaker.Tests
 		}
 
 		[Fact]
+		public void AnEditAfterUndoingPastASaveStaysModified()
+		{
+			var path = Ui.TempPath(".am2");
+			using (var form = Ui.Open())
+			{
+				Ui.Get<RadioButton>(form, "design01RadioButton").Checked = true;
+				Ui.Modal(() => Click(form, "saveAsToolStripMenuItem"), dialog => Ui.ChooseFile(dialog, path));
+				Click(form, "undoToolStripMenuItem");
+				Ui.Get<RadioButton>(form, "design03RadioButton").Checked = true;
+				Assert.Equal(Path.GetFileName(path) + "<変更> - AquaMaker2", form.Text);
+				Click(form, "undoToolStripMenuItem");
+				Assert.Equal(Path.GetFileName(path) + "<変更> - AquaMaker2", form.Text);
+			}
+		}
+
+		[Fact]
 		public void ExportKeepsAlphaWhenTransparentAndFlattensASingleColour()
 		{
 			var transparent = Ui.TempPath(".png");
