@@ -38,6 +38,9 @@ namespace AquaMaker
 			if (disposing && this.hueBitmap != null)
 				this.hueBitmap.Dispose();
 
+			if (disposing && this.svBitmap != null)
+				this.svBitmap.Dispose();
+
 			base.Dispose(disposing);
 		}
 

@@ -1571,6 +1571,7 @@ namespace AquaMaker {
             // 
             // imageXOffsetNumericUpDown
             // 
+            this.imageXOffsetNumericUpDown.DecimalPlaces = 2;
             this.imageXOffsetNumericUpDown.Location = new System.Drawing.Point(9, 67);
             this.imageXOffsetNumericUpDown.Minimum = new decimal(new int[] {
             100,

@@ -878,8 +878,14 @@ namespace AquaMaker {
                 dlg.Filter = "画像ファイル|*.bmp;*.jpg;*.jpeg;*.png;*.wmf;*.emf;*.gif";
                 if (dlg.ShowDialog() == DialogResult.OK) {
                     // The image is loaded before Backup, so a file that fails to load leaves the
-                    // undo history unchanged.
-                    var newImage = Image.FromFile(dlg.FileName);
+                    // undo history unchanged and shows a warning.
+                    Image newImage;
+                    try {
+                        newImage = Image.FromFile(dlg.FileName);
+                    } catch (Exception ex) {
+                        MsgBox.Warning(ex.Message);
+                        return;
+                    }
                     Backup(false);
                     CurImageData.FilePath = dlg.FileName;
                     CurImageData.Image = newImage;
@@ -893,8 +899,13 @@ namespace AquaMaker {
         }
         private void imageReloadButton_Click(object sender, EventArgs e) {
             // Reloading re-reads the file from disk without a backup, so it is not an undoable
-            // step.
-            if (CurImageData.FilePath.Length != 0 && CurImageData.ReloadImage()) {
+            // step. A file that no longer reads as a picture shows a warning and drops the picture.
+            try {
+                if (CurImageData.FilePath.Length != 0 && CurImageData.ReloadImage()) {
+                    Preview();
+                }
+            } catch (Exception ex) {
+                MsgBox.Warning(ex.Message);
                 Preview();
             }
         }
