@@ -159,7 +159,7 @@ namespace AquaMaker
 		/// 8バイトにdoubleを書き込みます。
 		/// </summary>
 		/// <param name="d">書き込む値</param>
-		internal void WriteDobule(double d)
+		internal void WriteDouble(double d)
 		{
 			WriteBuffer(BitConverter.GetBytes(d));
 		}
@@ -168,7 +168,7 @@ namespace AquaMaker
 		/// 16バイトにdecimalを書き込みます。
 		/// </summary>
 		/// <param name="d">書き込む値</param>
-		internal void WriteDeciaml(decimal d)
+		internal void WriteDecimal(decimal d)
 		{
 			// decimal.GetBits returns four ints: the low, middle and high parts of the 96-bit
 			// integer, then the flags word holding sign and scale. That makes 16 bytes in this
@@ -377,7 +377,7 @@ namespace AquaMaker
 		/// 8バイトから double を読み込んで返します。
 		/// </summary>
 		/// <returns>読み込んだ値</returns>
-		internal double ReadDobule()
+		internal double ReadDouble()
 		{
 			return BitConverter.ToDouble(ReadBuffer(8), 0);
 		}
@@ -386,7 +386,7 @@ namespace AquaMaker
 		/// 16バイトから decimal を読み込んで返します。
 		/// </summary>
 		/// <returns>読み込んだ値</returns>
-		internal decimal ReadDeciaml()
+		internal decimal ReadDecimal()
 		{
 			var bits = new int[4];
 			for (int i = 0; i < 4; i++)

@@ -133,14 +133,14 @@ namespace AquaMaker
 			WriteBuffer(BitConverter.GetBytes(l));
 		}
 
-		internal void WriteDobuleChunk(ushort id, double d)
+		internal void WriteDoubleChunk(ushort id, double d)
 		{
 			WriteUshort(id);
 			WriteInt(8);
 			WriteBuffer(BitConverter.GetBytes(d));
 		}
 
-		internal void WriteDeciamlChunk(ushort id, decimal d)
+		internal void WriteDecimalChunk(ushort id, decimal d)
 		{
 			WriteUshort(id);
 			WriteInt(16);
@@ -227,7 +227,7 @@ namespace AquaMaker
 			WriteBufferChunk(id, Encoding.Unicode.GetBytes(s));
 		}
 
-		internal void WriteString(ushort id, string s, Encoding encoding)
+		internal void WriteStringChunk(ushort id, string s, Encoding encoding)
 		{
 			WriteBufferChunk(id, encoding.GetBytes(s));
 		}

@@ -98,11 +98,11 @@ namespace AquaMaker
 				{
 					// Atan2 returns values from -180 to 180 degrees; negative results are moved
 					// into 0 to 360.
-					float radian = (float)(Math.Atan2(cy - y, x - cx) * 180 / Math.PI);
-					if (radian < 0)
-						radian += 360;
+					float hue = (float)(Math.Atan2(cy - y, x - cx) * 180 / Math.PI);
+					if (hue < 0)
+						hue += 360;
 
-					var hsv = new HSVColor(radian, 1, 1);
+					var hsv = new HSVColor(hue, 1, 1);
 					var color = hsv.ToColor();
 					pp[0] = color.B;
 					pp[1] = color.G;
@@ -220,11 +220,11 @@ namespace AquaMaker
 						Size size = this.ClientSize;
 						var cx = size.Width / 2.0f;
 						var cy = size.Height / 2.0f;
-						var radian = (float)(Math.Atan2(cy - location.Y, location.X - cx) * 180 / Math.PI);
-						if (radian < 0)
-							radian += 360;
+						var hue = (float)(Math.Atan2(cy - location.Y, location.X - cx) * 180 / Math.PI);
+						if (hue < 0)
+							hue += 360;
 
-						this.HSVColor = new HSVColor(radian, hsv.S, hsv.V);
+						this.HSVColor = new HSVColor(hue, hsv.S, hsv.V);
 					}
 					break;
 

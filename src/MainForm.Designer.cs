@@ -4,13 +4,13 @@ namespace AquaMaker {
         /// 必要なデザイナ変数です。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.MenuStrip openMenuStrip;
+        private System.Windows.Forms.MenuStrip mainMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripContainer toolStripContainer1;
         private System.Windows.Forms.ToolStrip mainToolStrip;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage shapeTabPage;
-        private System.Windows.Forms.TabPage txetTabPage;
+        private System.Windows.Forms.TabPage textTabPage;
         private System.Windows.Forms.TabPage imageTabPage;
         private System.Windows.Forms.ToolStripButton newToolStripButton;
         private System.Windows.Forms.ToolStripSplitButton openToolStripSplitButton;
@@ -48,7 +48,7 @@ namespace AquaMaker {
         private System.Windows.Forms.ToolStripComboBox imageToolStripComboBox;
         private System.Windows.Forms.GroupBox designGroupBox;
         private System.Windows.Forms.GroupBox bgGroupBox;
-        private System.Windows.Forms.RadioButton bgSimgleColorRadioButton;
+        private System.Windows.Forms.RadioButton bgSingleColorRadioButton;
         private System.Windows.Forms.RadioButton bgTransparentRadioButton;
         private AquaMaker.Controls.ColorControl bgColorControl;
         private System.Windows.Forms.GroupBox groupBox3;
@@ -157,7 +157,7 @@ namespace AquaMaker {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.openMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -198,7 +198,7 @@ namespace AquaMaker {
             this.baseWidthNumericUpDown = new AquaMaker.Controls.NumericUpDownEx();
             this.bgGroupBox = new System.Windows.Forms.GroupBox();
             this.bgColorControl = new AquaMaker.Controls.ColorControl();
-            this.bgSimgleColorRadioButton = new System.Windows.Forms.RadioButton();
+            this.bgSingleColorRadioButton = new System.Windows.Forms.RadioButton();
             this.bgTransparentRadioButton = new System.Windows.Forms.RadioButton();
             this.designGroupBox = new System.Windows.Forms.GroupBox();
             this.design06RadioButton = new System.Windows.Forms.RadioButton();
@@ -208,7 +208,7 @@ namespace AquaMaker {
             this.design02RadioButton = new System.Windows.Forms.RadioButton();
             this.design01RadioButton = new System.Windows.Forms.RadioButton();
             this.design00RadioButton = new System.Windows.Forms.RadioButton();
-            this.txetTabPage = new System.Windows.Forms.TabPage();
+            this.textTabPage = new System.Windows.Forms.TabPage();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
             this.textShadowCheckBox = new System.Windows.Forms.CheckBox();
             this.textDropShadowControl = new AquaMaker.Controls.DropShadowControl();
@@ -294,7 +294,7 @@ namespace AquaMaker {
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.aboutToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.baseColorSampleContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.openMenuStrip.SuspendLayout();
+            this.mainMenuStrip.SuspendLayout();
             this.toolStripContainer1.ContentPanel.SuspendLayout();
             this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
             this.toolStripContainer1.SuspendLayout();
@@ -308,7 +308,7 @@ namespace AquaMaker {
             ((System.ComponentModel.ISupportInitialize)(this.baseWidthNumericUpDown)).BeginInit();
             this.bgGroupBox.SuspendLayout();
             this.designGroupBox.SuspendLayout();
-            this.txetTabPage.SuspendLayout();
+            this.textTabPage.SuspendLayout();
             this.groupBox9.SuspendLayout();
             this.groupBox8.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textAlphaNumericUpDown)).BeginInit();
@@ -334,17 +334,17 @@ namespace AquaMaker {
             this.mainToolStrip.SuspendLayout();
             this.SuspendLayout();
             // 
-            // openMenuStrip
+            // mainMenuStrip
             // 
-            this.openMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.editToolStripMenuItem,
             this.helpToolStripMenuItem});
-            this.openMenuStrip.Location = new System.Drawing.Point(0, 0);
-            this.openMenuStrip.Name = "openMenuStrip";
-            this.openMenuStrip.Size = new System.Drawing.Size(747, 26);
-            this.openMenuStrip.TabIndex = 0;
-            this.openMenuStrip.Text = "menuStrip1";
+            this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
+            this.mainMenuStrip.Name = "mainMenuStrip";
+            this.mainMenuStrip.Size = new System.Drawing.Size(747, 26);
+            this.mainMenuStrip.TabIndex = 0;
+            this.mainMenuStrip.Text = "menuStrip1";
             // 
             // fileToolStripMenuItem
             // 
@@ -524,7 +524,7 @@ namespace AquaMaker {
             // tabControl
             // 
             this.tabControl.Controls.Add(this.shapeTabPage);
-            this.tabControl.Controls.Add(this.txetTabPage);
+            this.tabControl.Controls.Add(this.textTabPage);
             this.tabControl.Controls.Add(this.imageTabPage);
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Left;
             this.tabControl.ImageList = this.tabImageList;
@@ -759,7 +759,7 @@ namespace AquaMaker {
             // bgGroupBox
             // 
             this.bgGroupBox.Controls.Add(this.bgColorControl);
-            this.bgGroupBox.Controls.Add(this.bgSimgleColorRadioButton);
+            this.bgGroupBox.Controls.Add(this.bgSingleColorRadioButton);
             this.bgGroupBox.Controls.Add(this.bgTransparentRadioButton);
             this.bgGroupBox.Location = new System.Drawing.Point(6, 496);
             this.bgGroupBox.Name = "bgGroupBox";
@@ -776,18 +776,18 @@ namespace AquaMaker {
             this.bgColorControl.TabIndex = 2;
             this.bgColorControl.ColorChanged += new System.EventHandler(this.bgColorControl_ColorChanged);
             // 
-            // bgSimgleColorRadioButton
+            // bgSingleColorRadioButton
             // 
-            this.bgSimgleColorRadioButton.AutoSize = true;
-            this.bgSimgleColorRadioButton.Location = new System.Drawing.Point(114, 18);
-            this.bgSimgleColorRadioButton.Name = "bgSimgleColorRadioButton";
-            this.bgSimgleColorRadioButton.Size = new System.Drawing.Size(47, 16);
-            this.bgSimgleColorRadioButton.TabIndex = 1;
-            this.bgSimgleColorRadioButton.TabStop = true;
-            this.bgSimgleColorRadioButton.Tag = "0";
-            this.bgSimgleColorRadioButton.Text = "単色";
-            this.bgSimgleColorRadioButton.UseVisualStyleBackColor = true;
-            this.bgSimgleColorRadioButton.CheckedChanged += new System.EventHandler(this.bgTransparentRadioButton_CheckedChanged);
+            this.bgSingleColorRadioButton.AutoSize = true;
+            this.bgSingleColorRadioButton.Location = new System.Drawing.Point(114, 18);
+            this.bgSingleColorRadioButton.Name = "bgSingleColorRadioButton";
+            this.bgSingleColorRadioButton.Size = new System.Drawing.Size(47, 16);
+            this.bgSingleColorRadioButton.TabIndex = 1;
+            this.bgSingleColorRadioButton.TabStop = true;
+            this.bgSingleColorRadioButton.Tag = "0";
+            this.bgSingleColorRadioButton.Text = "単色";
+            this.bgSingleColorRadioButton.UseVisualStyleBackColor = true;
+            this.bgSingleColorRadioButton.CheckedChanged += new System.EventHandler(this.bgTransparentRadioButton_CheckedChanged);
             // 
             // bgTransparentRadioButton
             // 
@@ -895,24 +895,24 @@ namespace AquaMaker {
             this.design00RadioButton.UseVisualStyleBackColor = true;
             this.design00RadioButton.CheckedChanged += new System.EventHandler(this.designRadioButton_CheckedChanged);
             // 
-            // txetTabPage
+            // textTabPage
             // 
-            this.txetTabPage.AutoScroll = true;
-            this.txetTabPage.Controls.Add(this.groupBox9);
-            this.txetTabPage.Controls.Add(this.groupBox8);
-            this.txetTabPage.Controls.Add(this.groupBox7);
-            this.txetTabPage.Controls.Add(this.textFontGroupBox);
-            this.txetTabPage.Controls.Add(this.label3);
-            this.txetTabPage.Controls.Add(this.textToolStrip);
-            this.txetTabPage.Controls.Add(this.textBox);
-            this.txetTabPage.ImageIndex = 1;
-            this.txetTabPage.Location = new System.Drawing.Point(4, 23);
-            this.txetTabPage.Name = "txetTabPage";
-            this.txetTabPage.Padding = new System.Windows.Forms.Padding(3);
-            this.txetTabPage.Size = new System.Drawing.Size(288, 592);
-            this.txetTabPage.TabIndex = 1;
-            this.txetTabPage.Text = "文字";
-            this.txetTabPage.UseVisualStyleBackColor = true;
+            this.textTabPage.AutoScroll = true;
+            this.textTabPage.Controls.Add(this.groupBox9);
+            this.textTabPage.Controls.Add(this.groupBox8);
+            this.textTabPage.Controls.Add(this.groupBox7);
+            this.textTabPage.Controls.Add(this.textFontGroupBox);
+            this.textTabPage.Controls.Add(this.label3);
+            this.textTabPage.Controls.Add(this.textToolStrip);
+            this.textTabPage.Controls.Add(this.textBox);
+            this.textTabPage.ImageIndex = 1;
+            this.textTabPage.Location = new System.Drawing.Point(4, 23);
+            this.textTabPage.Name = "textTabPage";
+            this.textTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.textTabPage.Size = new System.Drawing.Size(288, 592);
+            this.textTabPage.TabIndex = 1;
+            this.textTabPage.Text = "文字";
+            this.textTabPage.UseVisualStyleBackColor = true;
             // 
             // groupBox9
             // 
@@ -1861,15 +1861,15 @@ namespace AquaMaker {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(747, 671);
             this.Controls.Add(this.toolStripContainer1);
-            this.Controls.Add(this.openMenuStrip);
+            this.Controls.Add(this.mainMenuStrip);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.MainMenuStrip = this.openMenuStrip;
+            this.MainMenuStrip = this.mainMenuStrip;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.MainForm_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.MainForm_DragEnter);
-            this.openMenuStrip.ResumeLayout(false);
-            this.openMenuStrip.PerformLayout();
+            this.mainMenuStrip.ResumeLayout(false);
+            this.mainMenuStrip.PerformLayout();
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.PerformLayout();
@@ -1888,8 +1888,8 @@ namespace AquaMaker {
             this.bgGroupBox.ResumeLayout(false);
             this.bgGroupBox.PerformLayout();
             this.designGroupBox.ResumeLayout(false);
-            this.txetTabPage.ResumeLayout(false);
-            this.txetTabPage.PerformLayout();
+            this.textTabPage.ResumeLayout(false);
+            this.textTabPage.PerformLayout();
             this.groupBox9.ResumeLayout(false);
             this.groupBox9.PerformLayout();
             this.groupBox8.ResumeLayout(false);

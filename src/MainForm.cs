@@ -74,10 +74,10 @@ namespace AquaMaker {
             };
 
             //最近使ったファイルリストの読み込み
-            var msg = Properties.Settings.Default.RecentFiles;
-            if (!string.IsNullOrEmpty(msg)) {
+            var savedRecentFiles = Properties.Settings.Default.RecentFiles;
+            if (!string.IsNullOrEmpty(savedRecentFiles)) {
                 // The recent files are stored as one '|'-joined string.
-                recentFiles.AddRange(msg.Split('|'));
+                recentFiles.AddRange(savedRecentFiles.Split('|'));
             }
         }
 
@@ -564,7 +564,7 @@ namespace AquaMaker {
         }
 
         //「図形」タブのRadioButtonの内容をセットアップ
-        private void SetupDesingRadioImage(RadioButton button, Renderer renderer) {
+        private void SetupDesignRadioImage(RadioButton button, Renderer renderer) {
             // Each design button shows its own renderer's 35×35 output with no shadow and default
             // colours.
             var data = new Data();
@@ -575,13 +575,13 @@ namespace AquaMaker {
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
 
-            SetupDesingRadioImage(design00RadioButton, new Circle00Renderer());
-            SetupDesingRadioImage(design01RadioButton, new Circle01Renderer());
-            SetupDesingRadioImage(design02RadioButton, new Circle02Renderer());
-            SetupDesingRadioImage(design03RadioButton, new TriangleRenderer());
-            SetupDesingRadioImage(design04RadioButton, new RectangleRenderer());
-            SetupDesingRadioImage(design05RadioButton, new StarRenderer());
-            SetupDesingRadioImage(design06RadioButton, new PrickerRenderer());
+            SetupDesignRadioImage(design00RadioButton, new Circle00Renderer());
+            SetupDesignRadioImage(design01RadioButton, new Circle01Renderer());
+            SetupDesignRadioImage(design02RadioButton, new Circle02Renderer());
+            SetupDesignRadioImage(design03RadioButton, new TriangleRenderer());
+            SetupDesignRadioImage(design04RadioButton, new RectangleRenderer());
+            SetupDesignRadioImage(design05RadioButton, new StarRenderer());
+            SetupDesignRadioImage(design06RadioButton, new PrickerRenderer());
 
             //フォントリスト
             fontComboBox.UpdateFonts();

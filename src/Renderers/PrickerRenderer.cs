@@ -18,8 +18,8 @@ namespace AquaMaker.Renderers
             var gp = new GraphicsPath();
 
             var cp = shapeRect.Center();
-            float subwayMatrix = shapeRect.Height * 0.5f;
-            float matrix = shapeRect.Height * 0.43f;
+            float outerRadius = shapeRect.Height * 0.5f;
+            float innerRadius = shapeRect.Height * 0.43f;
 
             const int division = 40;
             double step = 2 * Math.PI / division;
@@ -27,10 +27,10 @@ namespace AquaMaker.Renderers
             // i advances by 2, so each line joins an outer tip to the inner notch one step
             // clockwise. AddLine links consecutive lines into one figure.
             for (int i = 0; i < division; i += 2) {
-                float x = (float)(cp.X + Math.Cos(-step * i + offset) * subwayMatrix);
-                float y = (float)(cp.Y - Math.Sin(-step * i + offset) * subwayMatrix);
-                float x2 = (float)(cp.X + Math.Cos(-step * i - step + offset) * matrix);
-                float y2 = (float)(cp.Y - Math.Sin(-step * i - step + offset) * matrix);
+                float x = (float)(cp.X + Math.Cos(-step * i + offset) * outerRadius);
+                float y = (float)(cp.Y - Math.Sin(-step * i + offset) * outerRadius);
+                float x2 = (float)(cp.X + Math.Cos(-step * i - step + offset) * innerRadius);
+                float y2 = (float)(cp.Y - Math.Sin(-step * i - step + offset) * innerRadius);
                 gp.AddLine(x, y, x2, y2);
             }
 

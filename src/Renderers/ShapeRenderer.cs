@@ -156,7 +156,7 @@ namespace AquaMaker.Renderers
             var current = path.PathPoints[index];
             var next = path.PathPoints[index + 1];
 
-            return current + VectorF.Substract(current, next);
+            return current + VectorF.Subtract(current, next);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace AquaMaker.Renderers
             // index ≥ 1.
             var previous = path.PathPoints[index - 1];
 
-            return current + VectorF.Substract(current, previous);
+            return current + VectorF.Subtract(current, previous);
         }
 
         private static bool IsClosingPoint(GraphicsPath path, int index)
@@ -205,14 +205,14 @@ namespace AquaMaker.Renderers
         /// </summary>
         private static PointF Offset(PointF prev, PointF current, PointF next, float offset)
         {
-            var nextVector = VectorF.Substract(next, current);
+            var nextVector = VectorF.Subtract(next, current);
             nextVector = nextVector.DegreeRotate(Math.Sign(offset) * 90);
             nextVector = nextVector.Normalize() * Math.Abs(offset);
 
             var currentNext = current + nextVector;
             var nextNext = next + nextVector;
 
-            var prevVector = VectorF.Substract(prev, current);
+            var prevVector = VectorF.Subtract(prev, current);
             prevVector = prevVector.DegreeRotate(-Math.Sign(offset) * 90);
             prevVector = prevVector.Normalize() * Math.Abs(offset);
 
@@ -258,7 +258,7 @@ namespace AquaMaker.Renderers
 
             public VectorF DegreeRotate(double angle)
             {
-                return Rotate(DegreeToGradiant(angle));
+                return Rotate(DegreeToRadian(angle));
             }
 
             /// <summary>
@@ -316,7 +316,7 @@ namespace AquaMaker.Renderers
 
             public static PointF operator -(PointF point, VectorF vector)
             {
-                return Substract(point, vector);
+                return Subtract(point, vector);
             }
 
             public static PointF operator +(VectorF vector, PointF point)
@@ -339,12 +339,12 @@ namespace AquaMaker.Renderers
                 return Divide(vector, scalar);
             }
 
-            public static VectorF Substract(PointF point1, PointF point2)
+            public static VectorF Subtract(PointF point1, PointF point2)
             {
                 return new VectorF(point1.X - point2.X, point1.Y - point2.Y);
             }
 
-            public static PointF Substract(PointF point, VectorF vector)
+            public static PointF Subtract(PointF point, VectorF vector)
             {
                 return new PointF(point.X - vector._x, point.Y - vector._y);
             }
@@ -357,19 +357,19 @@ namespace AquaMaker.Renderers
                 return Math.Atan2(sin, cos);
             }
 
-            private static double GradiantToDegree(double angle)
+            private static double RadianToDegree(double angle)
             {
                 return angle * 180 / 3.141592653589793;
             }
 
-            private static double DegreeToGradiant(double angle)
+            private static double DegreeToRadian(double angle)
             {
                 return angle * 3.141592653589793 / 180;
             }
 
             public static double DegreeAngleBetween(VectorF vector1, VectorF vector2)
             {
-                return GradiantToDegree(AngleBetween(vector1, vector2));
+                return RadianToDegree(AngleBetween(vector1, vector2));
             }
 
             /// <summary>
@@ -396,10 +396,9 @@ namespace AquaMaker.Renderers
             /// </summary>
             public string ToString(string format, IFormatProvider provider)
             {
-                var separator = provider;
                 string full = "{0:" + format + "};{1:" + format + "}";
 
-                return string.Format(separator, full, _x, _y);
+                return string.Format(provider, full, _x, _y);
             }
 
             /// <summary>

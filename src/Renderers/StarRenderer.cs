@@ -27,11 +27,11 @@ namespace AquaMaker.Renderers
 			double startRad = Math.PI / 2;
 			for (int i = 0; i < count; i += 2)
 			{
-				var _x1 = (float)(center.X + Math.Cos(i * -unitRad + startRad) * outRad);
-				var _y1 = (float)(center.Y + -Math.Sin(i * -unitRad + startRad) * outRad);
-				var _x2 = (float)(center.X + Math.Cos(i * -unitRad - unitRad + startRad) * inRad);
-				var _y2 = (float)(center.Y + -Math.Sin(i * -unitRad - unitRad + startRad) * inRad);
-				path.AddLine(_x1, _y1, _x2, _y2);
+				var x1 = (float)(center.X + Math.Cos(i * -unitRad + startRad) * outRad);
+				var y1 = (float)(center.Y + -Math.Sin(i * -unitRad + startRad) * outRad);
+				var x2 = (float)(center.X + Math.Cos(i * -unitRad - unitRad + startRad) * inRad);
+				var y2 = (float)(center.Y + -Math.Sin(i * -unitRad - unitRad + startRad) * inRad);
+				path.AddLine(x1, y1, x2, y2);
 			}
 			// Closing joins the last inner vertex back to the first point.
 			path.CloseAllFigures();

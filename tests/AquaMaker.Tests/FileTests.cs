@@ -25,7 +25,7 @@ namespace AquaMaker.Tests
 				Ui.Get<RadioButton>(form, "design05RadioButton").Checked = true;
 				Ui.Get<NumericUpDown>(form, "baseWidthNumericUpDown").Value = 120;
 				Ui.Get<TextBoxEx>(form, "textBox").Text = "Hi";
-				Ui.Get<RadioButton>(form, "bgSimgleColorRadioButton").Checked = true;
+				Ui.Get<RadioButton>(form, "bgSingleColorRadioButton").Checked = true;
 				Ui.Settle();
 				var saved = Ui.Bytes(Ui.Data(form));
 
@@ -157,7 +157,7 @@ namespace AquaMaker.Tests
 			using (var form = Ui.Open())
 			{
 				Ui.Modal(() => Click(form, "exportToolStripMenuItem"), dialog => Ui.ChooseFile(dialog, transparent));
-				Ui.Get<RadioButton>(form, "bgSimgleColorRadioButton").Checked = true;
+				Ui.Get<RadioButton>(form, "bgSingleColorRadioButton").Checked = true;
 				Ui.Get<ColorControl>(form, "bgColorControl").Color = new HSVColor(Color.Red);
 				Ui.Modal(() => Click(form, "exportToolStripMenuItem"), dialog => Ui.ChooseFile(dialog, flat));
 			}

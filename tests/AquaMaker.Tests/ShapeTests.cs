@@ -124,7 +124,7 @@ namespace AquaMaker.Tests
 				var corner = Enumerable.Range(0, 16).Select(i => Ui.Preview(form).GetPixel(i, 0).ToArgb()).Distinct();
 				Assert.Equal(new[] { Color.FromArgb(230, 230, 230).ToArgb(), Color.White.ToArgb() }.OrderBy(c => c), corner.OrderBy(c => c));
 
-				Ui.Get<RadioButton>(form, "bgSimgleColorRadioButton").Checked = true;
+				Ui.Get<RadioButton>(form, "bgSingleColorRadioButton").Checked = true;
 				Assert.False(Ui.Data(form).BGTransparent);
 				Ui.Get<ColorControl>(form, "bgColorControl").Color = new HSVColor(Color.Red);
 				Assert.Equal(Color.Red.ToArgb(), Ui.Preview(form).GetPixel(0, 0).ToArgb());
