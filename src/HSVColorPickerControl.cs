@@ -236,8 +236,8 @@ namespace AquaMaker
 						var v = 1.0f - (y - 2.0f) / (svRect.Height - 5);
 
 						// Clamping keeps points inside the 16-pixel margin at the edge values.
-						s = (float)Math.Min(Math.Max(s, 0), 1);
-						v = (float)Math.Min(Math.Max(v, 0), 1);
+						s = Math.Min(Math.Max(s, 0), 1);
+						v = Math.Min(Math.Max(v, 0), 1);
 
 						this.HSVColor = new HSVColor(this.hsv.H, s, v);
 					}

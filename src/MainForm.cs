@@ -367,8 +367,8 @@ namespace AquaMaker {
 
                 //図形
                 CheckRadioByTag(designGroupBox, (int)data.Design);
-                baseWidthNumericUpDown.Value = (decimal)data.BaseSize.Width;
-                baseHeightNumericUpDown.Value = (decimal)data.BaseSize.Height;
+                baseWidthNumericUpDown.Value = data.BaseSize.Width;
+                baseHeightNumericUpDown.Value = data.BaseSize.Height;
                 borderSizeNumericUpDown.Value = (decimal)data.BorderSize;
                 baseColor1ColorControl.Color = data.Color1;
                 baseColor2ColorControl.Color = data.Color2;
@@ -376,7 +376,7 @@ namespace AquaMaker {
                 shapeDropShadowControl.DropShadowData = data.DropShadowData;
                 // The background Tags are inverted: "1" means transparent and "0" means single
                 // colour.
-                CheckRadioByTag(bgGroupBox, data.BGTransparent ? (int)1 : (int)0);
+                CheckRadioByTag(bgGroupBox, data.BGTransparent ? 1 : 0);
             } finally {
                 procDataToCtrl = false;
             }
@@ -489,8 +489,8 @@ namespace AquaMaker {
             using (var dlg = new SaveFileDialog()) {
                 // The dialog starts with the current path, which is empty for a new design.
                 dlg.FileName = dataPath;
-                dlg.DefaultExt = ".am2";
-                dlg.Filter = "AquaMaker2 デザインファイル(*.am2)|*.am2";
+                dlg.DefaultExt = Data.Ext;
+                dlg.Filter = Data.FileFilter;
                 if (dlg.ShowDialog() == DialogResult.OK) {
                     dataPath = dlg.FileName;
                     // Save returns the result of the write, so cancelling this dialog returns
@@ -508,7 +508,7 @@ namespace AquaMaker {
                 using (new WaitCursor()) {
                     // The header string must match the one passed to Unserialize in Open, or saved
                     // files will not reopen.
-                    ChunkSerializer.Serialize(dataPath, "AquaMaker2_000", data);
+                    ChunkSerializer.Serialize(dataPath, Data.SerializationPrefix, data);
                 }
                 // After a save the current state is the reference, so the count goes back to 0.
                 // Undo after a save can make the count negative, which still reads as modified.
@@ -550,7 +550,7 @@ namespace AquaMaker {
             recentFiles.Remove(path);
             var newData = new Data();
             try {
-                ChunkSerializer.Unserialize(path, "AquaMaker2_000", newData);
+                ChunkSerializer.Unserialize(path, Data.SerializationPrefix, newData);
                 // ChangeData resets undo, redo and the modified count, so an opened file starts
                 // unmodified with empty history.
                 ChangeData(newData, path);
@@ -620,8 +620,8 @@ namespace AquaMaker {
         private void openToolStripMenuItem_Click(object sender, EventArgs e) {
             if (SaveModify()) {
                 using (var dlg = new OpenFileDialog()) {
-                    dlg.DefaultExt = ".am2";
-                    dlg.Filter = "AquaMaker2 デザインファイル(*.am2)|*.am2";
+                    dlg.DefaultExt = Data.Ext;
+                    dlg.Filter = Data.FileFilter;
                     if (dlg.ShowDialog() == DialogResult.OK) {
                         Open(dlg.FileName);
                     }

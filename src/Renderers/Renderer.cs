@@ -210,9 +210,8 @@ namespace AquaMaker.Renderers
         {
             int blur = (int)(data.BaseSize.Height * dropShadowData.Blur / 100f);
             offset = default;
-            Point srcOffset = default;
-            Bitmap canvas = null;
-            canvas = DropShadow(srcBmp, out srcOffset, blur, Color.FromArgb((int)dropShadowData.Alpha, dropShadowData.Color.ToColor()), dropShadowData.UseColor);
+            Point srcOffset;
+            Bitmap canvas = DropShadow(srcBmp, out srcOffset, blur, Color.FromArgb(dropShadowData.Alpha, dropShadowData.Color.ToColor()), dropShadowData.UseColor);
             offset.X = srcOffset.X + (int)(dropShadowData.Offset.X / 100f * data.BaseSize.Width);
             offset.Y = srcOffset.Y + (int)(dropShadowData.Offset.Y / 100f * data.BaseSize.Height);
             return canvas;
@@ -411,7 +410,7 @@ namespace AquaMaker.Renderers
             RectangleF shapeRect;
             var canvas = CreateShapeBitmap(data, out shapeRect, square: false);
             using (Graphics g = Graphics.FromImage(canvas))
-            using (Font font = new Font(textData.FontFace, (textData.FontSize / 100f * (float)data.BaseSize.Height), textData.FontStyle, GraphicsUnit.Pixel))
+            using (Font font = new Font(textData.FontFace, (textData.FontSize / 100f * data.BaseSize.Height), textData.FontStyle, GraphicsUnit.Pixel))
             using (StringFormat format = new StringFormat(StringFormat.GenericTypographic))
             {
                 PointF shapeCenter = shapeRect.Center();

@@ -359,12 +359,12 @@ namespace AquaMaker.Renderers
 
             private static double RadianToDegree(double angle)
             {
-                return angle * 180 / 3.141592653589793;
+                return angle * 180 / Math.PI;
             }
 
             private static double DegreeToRadian(double angle)
             {
-                return angle * 3.141592653589793 / 180;
+                return angle * Math.PI / 180;
             }
 
             public static double DegreeAngleBetween(VectorF vector1, VectorF vector2)
@@ -382,8 +382,7 @@ namespace AquaMaker.Renderers
                     return this;
                 }
 
-                var result = this / (float)Length;
-                return result;
+                return this / (float)Length;
             }
 
             public override string ToString()
